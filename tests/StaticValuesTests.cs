@@ -1,0 +1,34 @@
+using UnityEngine;
+using Xunit;
+
+public class StaticValuesTests
+{
+	[Fact]
+	public void SoundOptionTogglesIconMusicAndStoredSetting()
+	{
+		MenuScene scene = new MenuScene();
+		scene.Start();
+		scene.Run("click Clicked_Next");
+
+		string off = scene.Run("click Clicked_CurrentButton");
+		Assert.Contains("carousel: play | no-sound | Achivement", off);
+		Assert.Contains("sound: off, music stopped", off);
+		Assert.Equal(0, PlayerPrefs.GetInt("isSound", 1));
+		Assert.Contains("carousel: no-sound | Achivement | Licence", scene.Run("click Clicked_Next"));
+		scene.Run("click Clicked_Prev");
+		Assert.Contains("sound: on, music playing", scene.Run("click Clicked_CurrentButton"));
+		Assert.Equal(1, PlayerPrefs.GetInt("isSound"));
+	}
+
+	[Fact]
+	public void StoredSoundOffStartsMutedWithNoMusic()
+	{
+		MenuScene scene = new MenuScene();
+		scene.Run("pref isSound 0");
+		scene.Start();
+
+		string screen = scene.Describe();
+		Assert.Contains("carousel: About us | play | no-sound", screen);
+		Assert.Contains("music stopped", screen);
+	}
+}
