@@ -45,6 +45,7 @@ public class MainMenuTests
 	public void PlayShowsLoadingAndLoadsTheGarageAfterHalfASecondKeepingStaticValues()
 	{
 		MenuScene scene = Started();
+		Controller_StaticValues.showTut = false;
 
 		Assert.Contains("panels: LoadingMenu\n", scene.Run("click Clicked_CurrentButton"));
 		Assert.True(Controller_StaticValues.showTut);
