@@ -5,10 +5,7 @@ public class AchieManagerTests
 {
 	static MenuScene OnOption(int option, params string[] prefs)
 	{
-		MenuScene scene = new MenuScene();
-		foreach(string pref in prefs)
-			scene.Run("pref " + pref);
-		scene.Start();
+		MenuScene scene = MainMenuTests.Started(prefs);
 		for(int i = 2; i < option; i++)
 			scene.Run("click Clicked_Next");
 		return scene;

@@ -6,8 +6,7 @@ public class ExitPromptTests
 	[Fact]
 	public void EscapeTogglesTheExitPromptAndNoOrYesAnswerIt()
 	{
-		MenuScene scene = new MenuScene();
-		scene.Start();
+		MenuScene scene = MainMenuTests.Started();
 
 		Assert.Contains("panels: ExitPrompt\n", scene.Run("escape"));
 		Assert.False(MainPanelActivity.ctx.adsShown);

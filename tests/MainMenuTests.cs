@@ -7,7 +7,7 @@ using Xunit;
 
 public class MainMenuTests
 {
-	static MenuScene Started(params string[] prefs)
+	internal static MenuScene Started(params string[] prefs)
 	{
 		MenuScene scene = new MenuScene();
 		foreach(string pref in prefs)

@@ -6,8 +6,7 @@ public class StaticValuesTests
 	[Fact]
 	public void SoundOptionTogglesIconMusicAndStoredSetting()
 	{
-		MenuScene scene = new MenuScene();
-		scene.Start();
+		MenuScene scene = MainMenuTests.Started();
 		scene.Run("click Clicked_Next");
 
 		string off = scene.Run("click Clicked_CurrentButton");
@@ -23,11 +22,7 @@ public class StaticValuesTests
 	[Fact]
 	public void StoredSoundOffStartsMutedWithNoMusic()
 	{
-		MenuScene scene = new MenuScene();
-		scene.Run("pref isSound 0");
-		scene.Start();
-
-		string screen = scene.Describe();
+		string screen = MainMenuTests.Started("isSound 0").Describe();
 		Assert.Contains("carousel: About us | play | no-sound", screen);
 		Assert.Contains("music stopped", screen);
 	}
