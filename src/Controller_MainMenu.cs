@@ -462,15 +462,17 @@ public class Controller_MainMenu : MonoBehaviour
 		if(Controller_StaticValues.isSound == 1)
 		{
 			Controller_StaticValues.isSound = 0;
-			GameObject.Find("Controller_StaticValues").audio.Stop();
+			if(staticValuesObject != null)
+				staticValuesObject.audio.Stop();
 		}
 		else
 		{
 			Controller_StaticValues.isSound = 1;
-			GameObject.Find("Controller_StaticValues").audio.Play();
+			if(staticValuesObject != null)
+				staticValuesObject.audio.Play();
 		}
 
-		GameObject.Find("Controller_StaticValues").GetComponent<Controller_StaticValues>().SetPrefab_isSound();
+		Controller_StaticValues.SetPrefab_isSound();
 
 		ChangeTexture();
 	}
@@ -607,6 +609,12 @@ public class Controller_MainMenu : MonoBehaviour
 	{
 		if(currentMenu == ACHI_MENU)
 		{
+			using(AndroidJavaClass jc = new AndroidJavaClass("com.games.apps.main.MainPanelActivity"))
+			{
+				using(AndroidJavaObject ctx = jc.GetStatic<AndroidJavaObject> ("ctx")){
+					ctx.Call("hideAds", false);
+				}
+			}
 			NGUITools.SetActive(gameObject_AchieMenu, false);
 			NGUITools.SetActive(gameObject_MainMenu, true);
 

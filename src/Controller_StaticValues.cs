@@ -19,7 +19,7 @@ public class Controller_StaticValues : MonoBehaviour
 			gameObject.audio.Play();
 	}
 
-	public void SetPrefab_isSound()
+	public static void SetPrefab_isSound()
 	{
 		PlayerPrefs.SetInt("isSound", isSound);
 	}

@@ -22,6 +22,7 @@ public class AchieManagerTests
 		Assert.False(MainPanelActivity.ctx.adsShown);
 		Assert.Contains("achievements: HOT STREAK - Unlock 4th Engine|", scene.Run("click Clicked_Achieve_16"));
 		Assert.Contains("panels: MainMenu\n", scene.Run("click Clicked_Back"));
+		Assert.True(MainPanelActivity.ctx.adsShown);
 	}
 
 	[Fact]

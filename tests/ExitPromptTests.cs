@@ -14,6 +14,7 @@ public class ExitPromptTests
 		Assert.True(MainPanelActivity.ctx.adsShown);
 		scene.Run("escape");
 		Assert.Contains("panels: MainMenu\n", scene.Run("click Clicked_ExitNo"));
+		Assert.True(MainPanelActivity.ctx.adsShown);
 		scene.Run("escape");
 		Assert.Contains("Application.Quit: the program ends", scene.Run("click Clicked_ExitYes"));
 	}

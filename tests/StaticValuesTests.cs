@@ -20,6 +20,18 @@ public class StaticValuesTests
 	}
 
 	[Fact]
+	public void SoundOptionIsStoredAndDrawnInASceneStartedWithoutStaticValues()
+	{
+		MenuScene scene = new MenuScene();
+		GameObject.Find("Controller_StaticValues").SetActive(false);
+		scene.Start();
+		scene.Run("click Clicked_Next");
+
+		Assert.Contains("carousel: play | no-sound | Achivement", scene.Run("click Clicked_CurrentButton"));
+		Assert.Equal(0, PlayerPrefs.GetInt("isSound", 1));
+	}
+
+	[Fact]
 	public void StoredSoundOffStartsMutedWithNoMusic()
 	{
 		string screen = MainMenuTests.Started("isSound 0").Describe();
