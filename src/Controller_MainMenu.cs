@@ -249,12 +249,6 @@ public class Controller_MainMenu : MonoBehaviour
 			}
 			else if(currentMenu == ACHI_MENU)
 			{
-				using(AndroidJavaClass jc = new AndroidJavaClass("com.games.apps.main.MainPanelActivity"))
-				{
-					using(AndroidJavaObject ctx = jc.GetStatic<AndroidJavaObject> ("ctx")){
-						ctx.Call("hideAds", false);
-					}
-				}
 				Clicked_Back_AchieMenu();
 			}
 			else if(currentMenu == ABOUT_MENU)
