@@ -178,7 +178,7 @@ public class Controller_MainMenu : MonoBehaviour
 	}
 	void Update()
 	{
-		UpdtaeTime();
+		UpdateTime();
 
 		InputHandler();
 
@@ -283,7 +283,7 @@ public class Controller_MainMenu : MonoBehaviour
 	/// <summary>
 	/// Running clock used only to timestamp the start and end of a swipe.
 	/// </summary>
-	void UpdtaeTime()
+	void UpdateTime()
 	{
 		currentTime += Time.deltaTime;
 	}
