@@ -346,7 +346,7 @@ public class Controller_MainMenu : MonoBehaviour
 		using(AndroidJavaClass jc = new AndroidJavaClass("com.games.apps.main.MainPanelActivity"))
 		{
 			using(AndroidJavaObject ctx = jc.GetStatic<AndroidJavaObject> ("ctx")){
-				string text = ctx.Call<string>("ShareOption", " Beat me on'City Taxi Game' -https://play.google.com/store/apps/details?id=com.example.citytaxigame");
+				ctx.Call<string>("ShareOption", " Beat me on'City Taxi Game' -https://play.google.com/store/apps/details?id=com.example.citytaxigame");
 			}
 
 		}
