@@ -778,7 +778,7 @@ public class Controller_MainMenu : MonoBehaviour
 
 		// Needs Detail_1 to Detail_6 under Button_Current; if any one is missing, Find returns
 		// null and this throws.
-		for(int i = 1; i < 6 + 1; i++)
+		for(int i = 1; i < totalOptionButton + 1; i++)
 		{
 			if(currentOptionButton == i)
 			{
