@@ -233,12 +233,6 @@ public class Controller_MainMenu : MonoBehaviour
 				// Setting is_active_menu makes the block at the end of Update show the main panel
 				// again on this same frame.
 				gamelogic_engine.is_active_menu = true;
-				using(AndroidJavaClass jc = new AndroidJavaClass("com.games.apps.main.MainPanelActivity"))
-				{
-					using(AndroidJavaObject ctx = jc.GetStatic<AndroidJavaObject> ("ctx")){
-						ctx.Call("hideAds", false);
-					}
-				}
 
 				using(AndroidJavaClass jc = new AndroidJavaClass("com.games.apps.main.MainPanelActivity"))
 				{
@@ -272,9 +266,16 @@ public class Controller_MainMenu : MonoBehaviour
 		}
 
 		// Other scripts can also set this flag, for example from the exit prompt, to bring the
-		// main panel back; it is cleared here so the panel is restored only once.
+		// main panel back, with the ads that the exit prompt hid; it is cleared here so the panel
+		// is restored only once.
 		if(gamelogic_engine.is_active_menu){
 			gamelogic_engine.is_active_menu = false;
+			using(AndroidJavaClass jc = new AndroidJavaClass("com.games.apps.main.MainPanelActivity"))
+			{
+				using(AndroidJavaObject ctx = jc.GetStatic<AndroidJavaObject> ("ctx")){
+					ctx.Call("hideAds", false);
+				}
+			}
 			NGUITools.SetActive(gameObject_MainMenu, true);
 			currentMenu = MAIN_MENU;
 		}

@@ -34,13 +34,5 @@ public class gamelogic_engine : MonoBehaviour
 	{
 		is_show_prompt = false;
 		is_active_menu = true;
-
-		// The prompt hid the ads; they are shown again, as Escape does when it closes the prompt.
-		using(AndroidJavaClass jc = new AndroidJavaClass("com.games.apps.main.MainPanelActivity"))
-		{
-			using(AndroidJavaObject ctx = jc.GetStatic<AndroidJavaObject> ("ctx")){
-				ctx.Call("hideAds", false);
-			}
-		}
 	}
 }
